@@ -1,0 +1,78 @@
+/*
+ * Does the host's part for each job: calls the project's classes as the capture station would and
+ * prints what comes back. Usage: mono Example.exe <command> [arguments]; the README lists the commands.
+ */
+using System;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using Torlatix.InvoiceSettingsSupport;
+using Torlatix.OnStatusChangeForm;
+
+namespace Example
+{
+    static class Program
+    {
+        const string Usage =
+            "usage: Example.exe status <invoice-settings.xml> <status> [current reason]\n" +
+            "       Example.exe taxes <invoice-settings.xml> <country> <yyyy-MM-dd> [rate]";
+
+        [STAThread]
+        static int Main(string[] args)
+        {
+            try
+            {
+                switch (args.Length > 0 ? args[0] : "")
+                {
+                    case "status" when args.Length >= 3:
+                        return status(args[1], args[2], args.Length > 3 ? args[3] : "");
+                    case "taxes" when args.Length >= 4:
+                        return taxes(args[1], args[2], args[3], args.Length > 4 ? args[4] : null);
+                }
+                Console.Error.WriteLine(Usage);
+                return 2;
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("error: " + e.Message);
+                return 1;
+            }
+        }
+
+        static int status(string settingsFile, string status, string currentReason)
+        {
+            var settings = new InvoiceSettings(File.ReadAllBytes(settingsFile));
+            var reasons = new StatusChangeReasons(
+                settings.GetReasonsForStatus("Valid"), settings.IsCustomReasonAllowed("Valid"),
+                settings.GetReasonsForStatus("Exception"), settings.IsCustomReasonAllowed("Exception"),
+                settings.GetReasonsForStatus("Rejected"), settings.IsCustomReasonAllowed("Rejected"));
+            string[] original = { "OK", "Cancel", "Comment", "Valid", "Exception", "Rejected" };
+            string[] localized = { "OK", "Abbrechen", "Kommentar:", "Gültig", "Ausnahme", "Abgelehnt" };
+
+            // The host's main window, which owns the dialog, with the field that was edited.
+            using (var host = new Form { Text = "Capture station", StartPosition = FormStartPosition.Manual, Bounds = new System.Drawing.Rectangle(40, 40, 700, 500) })
+            {
+                var field = new TextBox { Text = status, Location = new System.Drawing.Point(60, 80), Width = 200 };
+                host.Controls.Add(field);
+                host.Show();
+                Application.DoEvents();
+                var rect = field.RectangleToScreen(field.ClientRectangle);
+                StatusInf result = Torlatix.OnStatusChangeForm.Program.Show(status, currentReason, reasons, original, localized,
+                    host.Handle.ToInt32(), rect.Left, rect.Top, rect.Right, rect.Bottom);
+                Console.WriteLine("Status: " + result.Status);
+                Console.WriteLine("Reason: " + result.Reason);
+            }
+            return 0;
+        }
+
+        static int taxes(string settingsFile, string country, string date, string rate)
+        {
+            var settings = new InvoiceSettings(File.ReadAllBytes(settingsFile));
+            double[] rates = settings.GetTaxRatesForCountry(country, DateTime.ParseExact(date, "yyyy-MM-dd", CultureInfo.InvariantCulture));
+            Console.WriteLine("Tax rates of " + country + " on " + date + ": " + InvoiceSettings.FormatTaxRates(rates));
+            if (rate != null)
+                Console.WriteLine("Rate " + rate + " appropriate: " + settings.IsTaxRateAppropriate(double.Parse(rate, CultureInfo.InvariantCulture), rates));
+            return 0;
+        }
+    }
+}
