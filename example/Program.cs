@@ -6,6 +6,8 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using DcAooConverter;
+using Microsoft.Win32;
 using Torlatix.InvoiceSettingsSupport;
 using Torlatix.OnStatusChangeForm;
 
@@ -15,7 +17,9 @@ namespace Example
     {
         const string Usage =
             "usage: Example.exe status <invoice-settings.xml> <status> [current reason]\n" +
-            "       Example.exe taxes <invoice-settings.xml> <country> <yyyy-MM-dd> [rate]";
+            "       Example.exe taxes <invoice-settings.xml> <country> <yyyy-MM-dd> [rate]\n" +
+            "       Example.exe convert <input> <output.pdf> [Auto|Document|Table|Presentation]\n" +
+            "       Example.exe register | unregister";
 
         [STAThread]
         static int Main(string[] args)
@@ -28,6 +32,12 @@ namespace Example
                         return status(args[1], args[2], args.Length > 3 ? args[3] : "");
                     case "taxes" when args.Length >= 4:
                         return taxes(args[1], args[2], args[3], args.Length > 4 ? args[4] : null);
+                    case "convert" when args.Length >= 3:
+                        return convert(args[1], args[2], args.Length > 3 ? args[3] : "Auto");
+                    case "register":
+                        return register(true);
+                    case "unregister":
+                        return register(false);
                 }
                 Console.Error.WriteLine(Usage);
                 return 2;
@@ -72,6 +82,53 @@ namespace Example
             Console.WriteLine("Tax rates of " + country + " on " + date + ": " + InvoiceSettings.FormatTaxRates(rates));
             if (rate != null)
                 Console.WriteLine("Rate " + rate + " appropriate: " + settings.IsTaxRateAppropriate(double.Parse(rate, CultureInfo.InvariantCulture), rates));
+            return 0;
+        }
+    
+        static int convert(string input, string output, string type)
+        {
+            // As a COM client: the class is created and reached through its interface alone.
+            IAooConverter converter = new AooConverter();
+            try
+            {
+                converter.Save(input, output, (TAooDocumentType)Enum.Parse(typeof(TAooDocumentType), "AOODT_" + type, true));
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+                return 1;
+            }
+            Console.WriteLine("PDF written to " + Path.GetFullPath(output));
+            return 0;
+        }
+
+        // Does what regasm does around the class's registration functions: the CLSID key with the
+        // class name as its default value, then [ComRegisterFunction]; or [ComUnregisterFunction], then
+        // the key's removal.
+        static int register(bool register)
+        {
+            string clsid = typeof(AooConverter).GUID.ToString("B");
+            if (register)
+            {
+                using (var key = Registry.ClassesRoot.CreateSubKey(@"CLSID\" + clsid))
+                    key.SetValue("", typeof(AooConverter).FullName);
+                AooConverter.Register(typeof(AooConverter));
+            }
+            else
+            {
+                AooConverter.Unregister(typeof(AooConverter));
+                Registry.ClassesRoot.DeleteSubKeyTree(@"CLSID\" + clsid, false);
+            }
+            foreach (string name in new[] { @"CLSID\" + clsid, @"AppID\" + clsid })
+            {
+                using (var key = Registry.ClassesRoot.OpenSubKey(name))
+                {
+                    Console.WriteLine(@"HKEY_CLASSES_ROOT\" + name + (key == null ? ": (none)" : ""));
+                    if (key != null)
+                        foreach (string value in key.GetValueNames())
+                            Console.WriteLine("  " + (value == "" ? "(default)" : value) + " = \"" + key.GetValue(value) + "\"");
+                }
+            }
             return 0;
         }
     }
