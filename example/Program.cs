@@ -3,10 +3,14 @@
  * prints what comes back. Usage: mono Example.exe <command> [arguments]; the README lists the commands.
  */
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DcAooConverter;
+using ExportConnectorSharePoint;
+using FlexiCaptureExportConnector;
 using Microsoft.Win32;
 using Torlatix.InvoiceSettingsSupport;
 using Torlatix.OnStatusChangeForm;
@@ -19,7 +23,10 @@ namespace Example
             "usage: Example.exe status <invoice-settings.xml> <status> [current reason]\n" +
             "       Example.exe taxes <invoice-settings.xml> <country> <yyyy-MM-dd> [rate]\n" +
             "       Example.exe convert <input> <output.pdf> [Auto|Document|Table|Presentation]\n" +
-            "       Example.exe register | unregister";
+            "       Example.exe register | unregister\n" +
+            "       Example.exe sharepoint-export <settings.json> <local file> <remote path> [Field=Value ...]\n" +
+            "       Example.exe sharepoint-fields <settings.json> <file url> Field=Value ...\n" +
+            "       Example.exe sharepoint-remove <settings.json> <file url>";
 
         [STAThread]
         static int Main(string[] args)
@@ -38,6 +45,12 @@ namespace Example
                         return register(true);
                     case "unregister":
                         return register(false);
+                    case "sharepoint-export" when args.Length >= 4:
+                        return sharePointExport(args[1], args[2], args[3], args.Skip(4));
+                    case "sharepoint-fields" when args.Length >= 4:
+                        return sharePointFields(args[1], args[2], args.Skip(3));
+                    case "sharepoint-remove" when args.Length == 3:
+                        return sharePointRemove(args[1], args[2]);
                 }
                 Console.Error.WriteLine(Usage);
                 return 2;
@@ -129,6 +142,64 @@ namespace Example
                             Console.WriteLine("  " + (value == "" ? "(default)" : value) + " = \"" + key.GetValue(value) + "\"");
                 }
             }
+            return 0;
+        }
+    
+        // The connector as the host sets it up: culture first, then the settings the user saved.
+        static IExportConnector sharePoint(string settingsFile)
+        {
+            IExportConnector connector = new SharePointExportConnector();
+            connector.SetCulture("en-US");
+            connector.SetSettings(File.ReadAllText(settingsFile));
+            return connector;
+        }
+
+        // Field=Value pairs, each typed from the field description of that display or internal name.
+        static List<Field> fields(IExportConnector connector, IEnumerable<string> pairs)
+        {
+            var descriptions = connector.FieldDescriptions().ToList();
+            return pairs.Select(pair =>
+            {
+                int equals = pair.IndexOf('=');
+                string name = equals < 0 ? pair : pair.Substring(0, equals);
+                var description = descriptions.FirstOrDefault(d => d.DisplayName == name || d.InternalName == name);
+                return new Field(name, equals < 0 ? "" : pair.Substring(equals + 1), description.Type);
+            }).ToList();
+        }
+
+        static void printFields(IExportConnector connector, string url)
+        {
+            Console.WriteLine("Fields of " + url + ":");
+            foreach (var field in connector.GetFileFields(url))
+                Console.WriteLine("  " + field.Name + " (" + field.Type + ") = " + field.Value);
+        }
+
+        static int sharePointExport(string settingsFile, string localFile, string remotePath, IEnumerable<string> pairs)
+        {
+            var connector = sharePoint(settingsFile);
+            Console.WriteLine("Name: " + connector.Name());
+            Console.WriteLine("Connection: " + connector.ConnectionInfo());
+            Console.WriteLine("Field descriptions:");
+            foreach (var description in connector.FieldDescriptions())
+                Console.WriteLine("  " + description.InternalName + " \"" + description.DisplayName + "\": " + description.Type);
+            string url = connector.AddFile(localFile, remotePath, fields(connector, pairs));
+            Console.WriteLine("Added: " + url);
+            printFields(connector, url);
+            return 0;
+        }
+
+        static int sharePointFields(string settingsFile, string url, IEnumerable<string> pairs)
+        {
+            var connector = sharePoint(settingsFile);
+            connector.SetFileFields(url, fields(connector, pairs));
+            printFields(connector, url);
+            return 0;
+        }
+
+        static int sharePointRemove(string settingsFile, string url)
+        {
+            sharePoint(settingsFile).RemoveFile(url);
+            Console.WriteLine("Removed: " + url);
             return 0;
         }
     }

@@ -40,7 +40,7 @@ namespace ExportConnectorSharePoint
             // match the Authentication values.
             AuthenticationTypeComboBox.SelectedIndex = (int)connection.Authentication;
 
-            bool needCredentials = connection.Authentication != Authentication.CurrentUser;
+            bool needCredentials = connection.Authentication != Authentication.Default;
             UserNameField.Enabled = needCredentials;
             UserNameField.Text = string.IsNullOrEmpty(connection.UserDomain) ? connection.UserName : connection.UserDomain + @"\" + connection.UserName;
             PasswordField.Enabled = needCredentials;

@@ -218,7 +218,7 @@ namespace ExportConnectorSharePoint
 					continue;
 				}
 
-				if (field.Type == FlexiCaptureExportConnector.FieldType.TaxonomyField)
+				if (field.Type == FlexiCaptureExportConnector.FieldType.Taxonomy)
 				{
 					var ct = getContentType();
 					ITaxonomyField fieldDescr = null;
@@ -265,7 +265,7 @@ namespace ExportConnectorSharePoint
 
 					spMetadataCollection.Add(taxMetaCollection);
 				}
-				else if (field.Type == FlexiCaptureExportConnector.FieldType.LookupField)
+				else if (field.Type == FlexiCaptureExportConnector.FieldType.Lookup)
 				{
 					var ct = getContentType();
 					ILookupField fieldDescr = null;
@@ -355,28 +355,27 @@ namespace ExportConnectorSharePoint
 			switch (type)
 			{
 				case MetadataFieldType.mftString:
-					return FlexiCaptureExportConnector.FieldType.TextField;
+					return FlexiCaptureExportConnector.FieldType.SingleLine;
 				case MetadataFieldType.mftInt:
-					return FlexiCaptureExportConnector.FieldType.IntField;
-				case MetadataFieldType.mftDecimal:
-					return FlexiCaptureExportConnector.FieldType.DecimalField;
 				case MetadataFieldType.mftReal:
-					return FlexiCaptureExportConnector.FieldType.DateField;
+					return FlexiCaptureExportConnector.FieldType.Number;
+				case MetadataFieldType.mftDecimal:
+					return FlexiCaptureExportConnector.FieldType.Currency;
 				case MetadataFieldType.mftDataTime:
 				case MetadataFieldType.mftDate:
-					return FlexiCaptureExportConnector.FieldType.DateTimeField;
+					return FlexiCaptureExportConnector.FieldType.DateTime;
 				case MetadataFieldType.mftBoolean:
-					return FlexiCaptureExportConnector.FieldType.BooleanField;
+					return FlexiCaptureExportConnector.FieldType.Boolean;
 				case MetadataFieldType.mftChoice:
-					return FlexiCaptureExportConnector.FieldType.SelectionField;
+					return FlexiCaptureExportConnector.FieldType.Choice;
 				case MetadataFieldType.mftLookup:
-					return FlexiCaptureExportConnector.FieldType.LookupField;
+					return FlexiCaptureExportConnector.FieldType.Lookup;
 				case MetadataFieldType.mftTaxonomyFieldType:
-					return FlexiCaptureExportConnector.FieldType.TaxonomyField;
+					return FlexiCaptureExportConnector.FieldType.Taxonomy;
 				case MetadataFieldType.mftUser:
-					return FlexiCaptureExportConnector.FieldType.Undefined;
+					return FlexiCaptureExportConnector.FieldType.Unknown;
 				default:
-					return FlexiCaptureExportConnector.FieldType.Undefined;
+					return FlexiCaptureExportConnector.FieldType.Unknown;
 			};
 		}
 
@@ -384,25 +383,24 @@ namespace ExportConnectorSharePoint
 		{
 			switch (type)
 			{
-				case FlexiCaptureExportConnector.FieldType.TextField:
+				case FlexiCaptureExportConnector.FieldType.SingleLine:
+				case FlexiCaptureExportConnector.FieldType.MultiLine:
 					return MetadataFieldType.mftString;
-				case FlexiCaptureExportConnector.FieldType.IntField:
-					return MetadataFieldType.mftInt;
-				case FlexiCaptureExportConnector.FieldType.DecimalField:
-					return MetadataFieldType.mftDecimal;
-				case FlexiCaptureExportConnector.FieldType.DateField:
+				case FlexiCaptureExportConnector.FieldType.Number:
 					return MetadataFieldType.mftReal;
-				case FlexiCaptureExportConnector.FieldType.DateTimeField:
+				case FlexiCaptureExportConnector.FieldType.Currency:
+					return MetadataFieldType.mftDecimal;
+				case FlexiCaptureExportConnector.FieldType.DateTime:
 					return MetadataFieldType.mftDate;
-				case FlexiCaptureExportConnector.FieldType.BooleanField:
+				case FlexiCaptureExportConnector.FieldType.Boolean:
 					return MetadataFieldType.mftBoolean;
-				case FlexiCaptureExportConnector.FieldType.SelectionField:
+				case FlexiCaptureExportConnector.FieldType.Choice:
 					return MetadataFieldType.mftChoice;
-				case FlexiCaptureExportConnector.FieldType.LookupField:
+				case FlexiCaptureExportConnector.FieldType.Lookup:
 					return MetadataFieldType.mftLookup;
-				case FlexiCaptureExportConnector.FieldType.TaxonomyField:
+				case FlexiCaptureExportConnector.FieldType.Taxonomy:
 					return MetadataFieldType.mftTaxonomyFieldType;
-				case FlexiCaptureExportConnector.FieldType.Undefined:
+				case FlexiCaptureExportConnector.FieldType.Unknown:
 				default:
 					return MetadataFieldType.mftUser;
 			};
