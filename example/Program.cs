@@ -26,7 +26,8 @@ namespace Example
             "       Example.exe register | unregister\n" +
             "       Example.exe sharepoint-export <settings.json> <local file> <remote path> [Field=Value ...]\n" +
             "       Example.exe sharepoint-fields <settings.json> <file url> Field=Value ...\n" +
-            "       Example.exe sharepoint-remove <settings.json> <file url>";
+            "       Example.exe sharepoint-remove <settings.json> <file url>\n" +
+            "       Example.exe sharepoint-settings [settings.json]";
 
         [STAThread]
         static int Main(string[] args)
@@ -51,6 +52,8 @@ namespace Example
                         return sharePointFields(args[1], args[2], args.Skip(3));
                     case "sharepoint-remove" when args.Length == 3:
                         return sharePointRemove(args[1], args[2]);
+                    case "sharepoint-settings" when args.Length <= 2:
+                        return sharePointSettings(args.Length > 1 ? File.ReadAllText(args[1]) : null);
                 }
                 Console.Error.WriteLine(Usage);
                 return 2;
@@ -200,6 +203,13 @@ namespace Example
         {
             sharePoint(settingsFile).RemoveFile(url);
             Console.WriteLine("Removed: " + url);
+            return 0;
+        }
+    
+        static int sharePointSettings(string initialSettings)
+        {
+            string settings = new SharePointExportConnector().ShowSettingsDialog(initialSettings);
+            Console.WriteLine(settings ?? "Cancelled");
             return 0;
         }
     }

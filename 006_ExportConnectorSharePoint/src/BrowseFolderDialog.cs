@@ -23,7 +23,7 @@ namespace ExportConnectorSharePoint
                 {
                     // Returns the chosen node's path with a trailing slash; with no node selected
                     // this is an empty string.
-                    return makeFullPath(b.MainTreeView.SelectedNode);
+                    return b.chosenPath;
                 }
             }
             catch (Exception exc)
@@ -101,8 +101,14 @@ namespace ExportConnectorSharePoint
             }
         }
 
+        /// <summary>
+        /// Taken when OK is pressed: a closed window's tree may no longer tell its selected node.
+        /// </summary>
+        string chosenPath;
+
         private void OkButton_Click(object sender, EventArgs e)
         {
+            chosenPath = makeFullPath(MainTreeView.SelectedNode);
             DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }

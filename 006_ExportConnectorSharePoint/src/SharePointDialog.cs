@@ -276,8 +276,9 @@ namespace ExportConnectorSharePoint
         private void UploadTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Relies on each item's index matching its AddFileMode value, as refreshAddFileModes
-            // arranges.
-            settings.AddFileMode = (AddFileMode) Enum.Parse(typeof(AddFileMode), AddFileModeComboBox.SelectedIndex.ToString());
+            // arranges. The single saved entry that disconnect shows, at index 0, is not a choice.
+            if (AddFileModeComboBox.Enabled)
+                settings.AddFileMode = (AddFileMode) Enum.Parse(typeof(AddFileMode), AddFileModeComboBox.SelectedIndex.ToString());
         }
 
         private void ButtonOk_Click(object sender, EventArgs e)
