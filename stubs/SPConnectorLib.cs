@@ -261,13 +261,23 @@ namespace SPConnectorLib
 
         public ITaxonomyTermSet GetTaxonomyTermSet(Guid termSetId)
         {
-            return load().TermSets.FirstOrDefault(t => t.Id == termSetId)
-                ?? throw new InvalidOperationException("Term set " + termSetId + " does not exist on the site");
+            return termSet(load(), termSetId);
         }
 
         public ILookupValueCollection GetLookupValues(Guid listId, string fieldInternalName)
         {
-            var list = load().LookupLists.FirstOrDefault(l => l.Id == listId)
+            return lookupValues(load(), listId, fieldInternalName);
+        }
+
+        static TermSet termSet(SiteDefinition site, Guid termSetId)
+        {
+            return site.TermSets.FirstOrDefault(t => t.Id == termSetId)
+                ?? throw new InvalidOperationException("Term set " + termSetId + " does not exist on the site");
+        }
+
+        static LookupValues lookupValues(SiteDefinition site, Guid listId, string fieldInternalName)
+        {
+            var list = site.LookupLists.FirstOrDefault(l => l.Id == listId)
                 ?? throw new InvalidOperationException("Lookup list " + listId + " does not exist on the site");
             var values = new LookupValues();
             foreach (var item in list.Items)
@@ -308,8 +318,9 @@ namespace SPConnectorLib
                 ? Directory.GetDirectories(folder, pattern, option)
                 : Directory.GetFileSystemEntries(folder, pattern, option);
             string root = siteFolder();
+            string definition = Path.Combine(root, DefinitionFile);
             return new Items<IFSObject>(paths
-                .Where(p => p != Path.Combine(root, DefinitionFile) && !p.Substring(root.Length).Split(Path.DirectorySeparatorChar).Any(n => n.StartsWith(".")))
+                .Where(p => p != definition && !p.Substring(root.Length).Split(Path.DirectorySeparatorChar).Any(n => n.StartsWith(".")))
                 .OrderBy(p => p, StringComparer.Ordinal)
                 .Select(p => new FSObject(serverUrl + p.Substring(root.Length).Replace(Path.DirectorySeparatorChar, '/'))));
         }
@@ -336,7 +347,7 @@ namespace SPConnectorLib
             if (metadata != null)
                 record.Merge(site, lib, (MetadataCollection)metadata);
             File.Copy(localFile, target, true);
-            File.WriteAllText(recordPath(target), JsonConvert.SerializeObject(record, Formatting.Indented));
+            writeRecord(target, record);
         }
 
         /// <summary>
@@ -350,7 +361,7 @@ namespace SPConnectorLib
             var record = readRecord(target);
             record.Library = lib.Name;
             record.Merge(site, lib, (MetadataCollection)metadata);
-            File.WriteAllText(recordPath(target), JsonConvert.SerializeObject(record, Formatting.Indented));
+            writeRecord(target, record);
         }
 
         /// <summary>
@@ -371,9 +382,18 @@ namespace SPConnectorLib
                 if (item.Ids != null)
                 {
                     var field = contentType.Field(item.Name);
-                    value = string.Join(";", item.Ids.Select(id => field.Type == MetadataFieldType.mftLookup
-                        ? GetLookupValues(field.LookupList, field.LookupField).Cast<ILookupValue>().First(v => v.Id.ToString() == id).Value
-                        : GetTaxonomyTermSet(field.TermSet).Terms.First(t => t.Id == id).Name));
+                    Func<string, string> name;
+                    if (field.Type == MetadataFieldType.mftLookup)
+                    {
+                        var values = lookupValues(site, field.LookupList, field.LookupField);
+                        name = id => values.First(v => v.Id.ToString() == id).Value;
+                    }
+                    else
+                    {
+                        var terms = termSet(site, field.TermSet).Terms;
+                        name = id => terms.First(t => t.Id == id).Name;
+                    }
+                    value = string.Join(";", item.Ids.Select(name));
                 }
                 result.Add(item.Name, value, item.Type);
             }
@@ -442,6 +462,11 @@ namespace SPConnectorLib
         {
             string path = recordPath(file);
             return File.Exists(path) ? JsonConvert.DeserializeObject<FileRecord>(File.ReadAllText(path)) : new FileRecord { Version = 1 };
+        }
+
+        static void writeRecord(string file, FileRecord record)
+        {
+            File.WriteAllText(recordPath(file), JsonConvert.SerializeObject(record, Formatting.Indented));
         }
     }
 
