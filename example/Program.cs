@@ -100,7 +100,7 @@ namespace Example
                 Console.WriteLine("Rate " + rate + " appropriate: " + settings.IsTaxRateAppropriate(double.Parse(rate, CultureInfo.InvariantCulture), rates));
             return 0;
         }
-    
+
         static int convert(string input, string output, string type)
         {
             // As a COM client: the class is created and reached through its interface alone.
@@ -147,7 +147,7 @@ namespace Example
             }
             return 0;
         }
-    
+
         // The connector as the host sets it up: culture first, then the settings the user saved.
         static IExportConnector sharePoint(string settingsFile)
         {
@@ -205,7 +205,7 @@ namespace Example
             Console.WriteLine("Removed: " + url);
             return 0;
         }
-    
+
         static int sharePointSettings(string initialSettings)
         {
             string settings = new SharePointExportConnector().ShowSettingsDialog(initialSettings);
