@@ -18,13 +18,13 @@ namespace ExportConnectorSharePoint
         {
             try
             {
-                var b = new BrowseFolderDialog(connector, root);
-                if (b.ShowDialog() == DialogResult.OK)
-                {
-                    // Returns the chosen node's path with a trailing slash; with no node selected
-                    // this is an empty string.
-                    return b.chosenPath;
-                }
+                using (var b = new BrowseFolderDialog(connector, root))
+                    if (b.ShowDialog() == DialogResult.OK)
+                    {
+                        // Returns the chosen node's path with a trailing slash; with no node selected
+                        // this is an empty string.
+                        return b.chosenPath;
+                    }
             }
             catch (Exception exc)
             {

@@ -20,8 +20,8 @@ namespace ExportConnectorSharePoint
         /// </summary>
         public static Connection ShowDialog(Connection connection)
         {
-            var d = new ConnectionDialog(connection);
-            return d.ShowDialog() == DialogResult.OK ? d.connection : null;
+            using (var d = new ConnectionDialog(connection))
+                return d.ShowDialog() == DialogResult.OK ? d.connection : null;
         }
 
         private ConnectionDialog(Connection initialSettings)

@@ -12,8 +12,8 @@ namespace ExportConnectorSharePoint
         /// <returns>Az &#250;j, sz&#252;ks&#233;g eset&#233;n ellen&#337;rz&#246;tt connection, libary, folder, content-type be a add-file mode.</returns>
         public static string ShowDialog(string settings)
         {
-            var dialog = new SharePointDialog(settings);
-            return dialog.ShowDialog() == DialogResult.OK ? dialog.settings.ToJson() : null;
+            using (var dialog = new SharePointDialog(settings))
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.settings.ToJson() : null;
         }
 
         private System.ComponentModel.IContainer components = null;
