@@ -282,7 +282,7 @@ namespace Torlatix.OnStatusChangeForm
                 newFormPos.X = workingArea.Left + (workingArea.Width - formRect.Width) / 2;
                 newFormPos.Y = workingArea.Top + (workingArea.Height - formRect.Height) / 2;
             }
-            SetDesktopBounds(newFormPos.X, newFormPos.Y, formRect.Width, formRect.Height);
+            SetBounds(newFormPos.X, newFormPos.Y, formRect.Width, formRect.Height);
         }
 
         /// <summary>
