@@ -59,17 +59,17 @@ namespace Torlatix.OnStatusChangeForm
         /// <summary>
         /// CreateSubKey opens the subkey for writing and creates it when it is missing.
         /// </summary>
-        private void saveReasons(string keyName, string[] reasons)
+        private void saveReasons(string valueName, string[] reasons)
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(_regKeyName))
-                saveReasons(key, keyName, reasons);
+                saveReasons(key, valueName, reasons);
         }
 
-        private void saveReasons(RegistryKey key, string keyName, string[] reasons)
+        private void saveReasons(RegistryKey key, string valueName, string[] reasons)
         {
             if (key != null)
             {
-                string rsnsTxt = "";
+                string reasonsText = "";
                 // Encodes the reverse of readReasons and writes every slot, empty ones included,
                 // so a history holding only x is stored as x followed by nine commas.
                 for (int i = 0; i < reasons.Length; i++)
@@ -80,20 +80,20 @@ namespace Torlatix.OnStatusChangeForm
                         switch (reason[j])
                         {
                             case '\\':
-                                rsnsTxt += @"\\";
+                                reasonsText += @"\\";
                                 break;
                             case ',':
-                                rsnsTxt += @"\,";
+                                reasonsText += @"\,";
                                 break;
                             default:
-                                rsnsTxt += reason[j];
+                                reasonsText += reason[j];
                                 break;
                         }
                     }
                     if (i < reasons.Length - 1)
-                        rsnsTxt += @",";
+                        reasonsText += @",";
                 }
-                key.SetValue(keyName, rsnsTxt);
+                key.SetValue(valueName, reasonsText);
             }
         }
 
@@ -112,7 +112,7 @@ namespace Torlatix.OnStatusChangeForm
         /// text that is not in the list goes to slot 0 and the last slot drops out. A text that
         /// matches only a preset is not stored.
         /// </summary>
-        private void saveCustomReasonsIfNeed(string keyName, string[] reasonsArray)
+        private void saveCustomReasonsIfNeed(string valueName, string[] reasonsArray)
         {
             bool inList = false;
             int i;
@@ -132,7 +132,7 @@ namespace Torlatix.OnStatusChangeForm
                 for (int j = Math.Min(i, MaxCustomReasonsCount - 1); j > 0; j--)
                     reasonsArray[j] = reasonsArray[j - 1];
                 reasonsArray[0] = customReasons.Text;
-                saveReasons(keyName, reasonsArray);
+                saveReasons(valueName, reasonsArray);
             }
         }
     }
