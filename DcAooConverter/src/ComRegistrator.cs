@@ -15,12 +15,12 @@ namespace DcAooConverter
 
             // Read current server
             string currentServer = "";
-            var clState = "CLSID\\" + clsid;
+            var clsidKeyName = "CLSID\\" + clsid;
             // The CLSID key must already exist, so registration has to have written it before this
             // runs.
-            using (var key = Registry.ClassesRoot.OpenSubKey(clState, true))
+            using (var key = Registry.ClassesRoot.OpenSubKey(clsidKeyName, true))
             {
-                if (key == null) throw new Exception(string.Format("Unable to open reg key {0}", clState));
+                if (key == null) throw new Exception(string.Format("Unable to open reg key {0}", clsidKeyName));
                 // The key's default value becomes the AppID name.
                 currentServer = key.GetValue("", "").ToString();
                 // The AppID value reuses the CLSID string, which ties this class to the AppID key
@@ -28,10 +28,10 @@ namespace DcAooConverter
                 key.SetValue("AppID", clsid, RegistryValueKind.String);
             }
 
-            var appId = "AppID\\" + clsid;
-            using (var key = Registry.ClassesRoot.CreateSubKey(appId))
+            var appIdKeyName = "AppID\\" + clsid;
+            using (var key = Registry.ClassesRoot.CreateSubKey(appIdKeyName))
             {
-                if (key == null) throw new Exception(string.Format("Unable to create reg key {0}", appId));
+                if (key == null) throw new Exception(string.Format("Unable to create reg key {0}", appIdKeyName));
                 key.SetValue("", currentServer, RegistryValueKind.String);
                 key.SetValue("DllSurrogate", dllSurrogatePath, RegistryValueKind.String);
             }
@@ -42,15 +42,15 @@ namespace DcAooConverter
             var clsid = GetCLSID(t);
 
             //Remove CLSID from AppID
-            var clState = "CLSID\\" + clsid;
-            using (var key = Registry.ClassesRoot.OpenSubKey(clState, true))
+            var clsidKeyName = "CLSID\\" + clsid;
+            using (var key = Registry.ClassesRoot.OpenSubKey(clsidKeyName, true))
             {
                 // Missing keys or values are ignored, so unregistering twice does not throw.
                 if (key != null) key.DeleteValue("AppID", false);
             }
 
-            var appId = "AppID\\" + clsid;
-            Registry.ClassesRoot.DeleteSubKeyTree(appId, false);
+            var appIdKeyName = "AppID\\" + clsid;
+            Registry.ClassesRoot.DeleteSubKeyTree(appIdKeyName, false);
         }
 
         public static string GetCLSID(Type t)
