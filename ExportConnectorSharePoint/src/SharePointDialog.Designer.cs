@@ -41,7 +41,7 @@ namespace ExportConnectorSharePoint
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SharePointDialog));
             this.ServerUrlField = new System.Windows.Forms.TextBox();
             this.lblServerUrl = new System.Windows.Forms.Label();
-            this.ConnectionSettingsField = new System.Windows.Forms.Button();
+            this.ConnectionSettingsButton = new System.Windows.Forms.Button();
             this.ConnectButton = new System.Windows.Forms.Button();
             this.ConnectionStateLabel = new System.Windows.Forms.Label();
             this.LibrariesComboBox = new System.Windows.Forms.ComboBox();
@@ -69,13 +69,13 @@ namespace ExportConnectorSharePoint
             this.lblServerUrl.Name = "lblServerUrl";
 			this.lblServerUrl.Text = Resources.ServerUrlLbl;
             // 
-            // ConnectionSettingsField
+            // ConnectionSettingsButton
             // 
-            resources.ApplyResources(this.ConnectionSettingsField, "ConnectionSettingsField");
-            this.ConnectionSettingsField.Name = "ConnectionSettingsField";
-			this.ConnectionSettingsField.Text = Resources.ConnectionSettings;
-			this.ConnectionSettingsField.UseVisualStyleBackColor = true;
-            this.ConnectionSettingsField.Click += new System.EventHandler(this.ConnectionSettingsField_Click);
+            resources.ApplyResources(this.ConnectionSettingsButton, "ConnectionSettingsButton");
+            this.ConnectionSettingsButton.Name = "ConnectionSettingsButton";
+			this.ConnectionSettingsButton.Text = Resources.ConnectionSettings;
+			this.ConnectionSettingsButton.UseVisualStyleBackColor = true;
+            this.ConnectionSettingsButton.Click += new System.EventHandler(this.ConnectionSettingsButton_Click);
             // 
             // ConnectButton
             // 
@@ -187,7 +187,7 @@ namespace ExportConnectorSharePoint
             this.Controls.Add(this.LibrariesComboBox);
             this.Controls.Add(this.ConnectionStateLabel);
             this.Controls.Add(this.ConnectButton);
-            this.Controls.Add(this.ConnectionSettingsField);
+            this.Controls.Add(this.ConnectionSettingsButton);
             this.Controls.Add(this.lblServerUrl);
             this.Controls.Add(this.ServerUrlField);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -205,7 +205,7 @@ namespace ExportConnectorSharePoint
 
 		private System.Windows.Forms.TextBox ServerUrlField;
         private System.Windows.Forms.Label lblServerUrl;
-        private System.Windows.Forms.Button ConnectionSettingsField;
+        private System.Windows.Forms.Button ConnectionSettingsButton;
         private System.Windows.Forms.Button ConnectButton;
         private System.Windows.Forms.Label ConnectionStateLabel;
         private System.Windows.Forms.ComboBox LibrariesComboBox;

@@ -220,7 +220,7 @@ namespace ExportConnectorSharePoint
             ConnectButton.Enabled = !isConnected && !string.IsNullOrWhiteSpace(ServerUrlField.Text);
         }
 
-        private void ConnectionSettingsField_Click(object sender, EventArgs e)
+        private void ConnectionSettingsButton_Click(object sender, EventArgs e)
         {
             var connectionSettings = ConnectionDialog.ShowDialog(settings.Connection);
             // Null means the connection dialog was cancelled, and the settings stay unchanged.
