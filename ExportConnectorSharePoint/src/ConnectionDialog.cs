@@ -70,7 +70,7 @@ namespace ExportConnectorSharePoint
 
         private void AuthenticationTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            connection.Authentication = (Authentication)Enum.Parse(typeof(Authentication), AuthenticationTypeComboBox.SelectedIndex.ToString());
+            connection.Authentication = (Authentication)AuthenticationTypeComboBox.SelectedIndex;
             refreshControls();
         }
 

@@ -278,7 +278,7 @@ namespace ExportConnectorSharePoint
             // Relies on each item's index matching its AddFileMode value, as refreshAddFileModes
             // arranges. The single saved entry that disconnect shows, at index 0, is not a choice.
             if (AddFileModeComboBox.Enabled)
-                settings.AddFileMode = (AddFileMode) Enum.Parse(typeof(AddFileMode), AddFileModeComboBox.SelectedIndex.ToString());
+                settings.AddFileMode = (AddFileMode)AddFileModeComboBox.SelectedIndex;
         }
 
         private void ButtonOk_Click(object sender, EventArgs e)
