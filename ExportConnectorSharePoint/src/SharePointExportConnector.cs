@@ -286,29 +286,29 @@ namespace ExportConnectorSharePoint
 
 					ILookupValueCollection lookupCollection = spConnector.GetLookupValues(fieldDescr.LookupListGuid, fieldDescr.LookupFieldInternalName);
 					string[] lookupFieldValues = field.Value.Split(';');
-					var termIds = new List<int>();
+					var lookupIds = new List<int>();
 					foreach (var lookupFieldValue in lookupFieldValues)
 					{
 						if (string.IsNullOrEmpty(lookupFieldValue))
 						{
 							continue;
 						}
-						int termId = -1;
+						int lookupId = -1;
 						foreach (ILookupValue lookupVal in lookupCollection)
 						{
 							if (lookupVal.Value == lookupFieldValue)
 							{
-								termId = lookupVal.Id;
+								lookupId = lookupVal.Id;
 								break;
 							}
 						}
-						if (termId < 0)
+						if (lookupId < 0)
 						{
 							throw new Exception(string.Format(Resources.ErrInvalidFieldValue, field.Value, field.Name));
 						}
-						termIds.Add(termId);
+						lookupIds.Add(lookupId);
 					}
-					var lookupMetaCollection = factory.CreateLookupMetadataCollectionItem(field.Name, termIds.ToArray());
+					var lookupMetaCollection = factory.CreateLookupMetadataCollectionItem(field.Name, lookupIds.ToArray());
 					spMetadataCollection.Add(lookupMetaCollection);
 				}
 				else
