@@ -15,7 +15,7 @@ internal struct _uno_Mapping { }
 internal struct _SECURITY_ATTRIBUTES { }
 internal struct _OVERLAPPED { }
 internal struct _EXCEPTION_POINTERS { }
-internal struct cf { }
+internal struct GcRoot { }
 
 namespace std
 {
@@ -36,12 +36,12 @@ namespace com.sun.star.uno
     internal struct Mapping { }
     internal struct XInterface { }
     internal struct XComponentContext { }
-    internal struct at { }
-    internal struct u { }
-    internal struct w { }
+    internal struct Sequence { }
+    internal struct InterfaceReference { }
+    internal struct ContextReference { }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     internal class Progress
     {
@@ -84,31 +84,31 @@ internal unsafe partial class Module1
     internal static bool fc;
 
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int eu;
+    internal static int appDomainCount;
 
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static uint fg;
+    internal static uint __exit_list_size;
 
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static delegate*<void>* fh;
+    internal static delegate*<void>* __onexitbegin_m;
 
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static delegate*<void>* fi;
+    internal static delegate*<void>* __onexitend_m;
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static com.sun.star.uno.Exception* fx(com.sun.star.uno.Exception* p0, rtl.OUString* p1, com.sun.star.uno.u* p2);
+    public extern static com.sun.star.uno.Exception* ConstructException(com.sun.star.uno.Exception* p0, rtl.OUString* p1, com.sun.star.uno.InterfaceReference* p2);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static com.sun.star.uno.Exception* fx(com.sun.star.uno.Exception* p0, com.sun.star.uno.Exception* p1);
+    public extern static com.sun.star.uno.Exception* ConstructException(com.sun.star.uno.Exception* p0, com.sun.star.uno.Exception* p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static void fy(com.sun.star.uno.Exception* p0);
+    public extern static void DestructException(com.sun.star.uno.Exception* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
     public extern static com.sun.star.uno.Type* gh(int p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static com.sun.star.uno.w* gy(com.sun.star.uno.w* p0, int p1);
+    public extern static com.sun.star.uno.ContextReference* gy(com.sun.star.uno.ContextReference* p0, int p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
     public extern static bool hj();
@@ -120,19 +120,19 @@ internal unsafe partial class Module1
     public extern static void hn();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static void ib(b.LanguageSupport* p0);
+    public extern static void ib(CrtImplementationDetails.LanguageSupport* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void ie();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static void iu(object p0);
+    public extern static void StoreLockObject(object p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static object iv();
+    public extern static object GetLockObject();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static void iw();
+    public extern static void FreeLockObject();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
     public extern static void _app_exit_callback();

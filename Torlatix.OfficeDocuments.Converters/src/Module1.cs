@@ -11,7 +11,7 @@ internal unsafe partial class Module1
     /// Progress marker for vtable setup. ResetInitializedVtables returns it to NotStarted.
     /// </summary>
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State initializedVtables;
+    internal static CrtImplementationDetails.Progress.State initializedVtables;
 
     /// <summary>
     /// Cleared to false by ResetIsDefaultDomain.
@@ -23,7 +23,7 @@ internal unsafe partial class Module1
     /// Progress marker for native initialization. ResetInitializedNative returns it to NotStarted.
     /// </summary>
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State initializedNative;
+    internal static CrtImplementationDetails.Progress.State initializedNative;
 
     /// <summary>
     /// DomainUnload does nothing while this is 0, so unload work runs only after initialization has
@@ -36,14 +36,14 @@ internal unsafe partial class Module1
     /// Progress marker for per-process setup. ResetInitializedPerProcess returns it to NotStarted.
     /// </summary>
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State initializedPerProcess;
+    internal static CrtImplementationDetails.Progress.State initializedPerProcess;
 
     /// <summary>
     /// Progress marker for per-application-domain setup. ResetInitializedPerAppDomain returns it to
     /// NotStarted.
     /// </summary>
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State initializedPerAppDomain;
+    internal static CrtImplementationDetails.Progress.State initializedPerAppDomain;
 
     /// <summary>
     /// Capacity of the per-domain exit list in entries. _initatexit_app_domain sets it to 32 for a
@@ -68,14 +68,14 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Raw GCHandle value for the lock object. GetLockHandle rebuilds the handle from it, and
-    /// SetLockObject and AddLockRef clear it before calling iu.
+    /// SetLockObject and AddLockRef clear it before calling StoreLockObject.
     /// </summary>
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
     internal static void* lockHandle;
 
     /// <summary>
     /// Counts outstanding lock references. AddLockRef raises it, and ReleaseLockRef and DisposeLock
-    /// lower it, calling iw when it reaches 0.
+    /// lower it, calling FreeLockObject when it reaches 0.
     /// </summary>
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int lockRefCount;
@@ -207,13 +207,13 @@ internal unsafe partial class Module1
     public extern static void typelib_static_mi_interface_type_init(_typelib_TypeDescriptionReference** p0, sbyte* p1, int p2, _typelib_TypeDescriptionReference** p3);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static com.sun.star.uno.w* jj(com.sun.star.uno.w* p0);
+    public extern static com.sun.star.uno.ContextReference* jj(com.sun.star.uno.ContextReference* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static com.sun.star.uno.w* jk(com.sun.star.uno.w* p0, rtl.OUString* p1);
+    public extern static com.sun.star.uno.ContextReference* jk(com.sun.star.uno.ContextReference* p0, rtl.OUString* p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity]
-    public extern static com.sun.star.uno.w* jk(com.sun.star.uno.w* p0);
+    public extern static com.sun.star.uno.ContextReference* jk(com.sun.star.uno.ContextReference* p0);
 
     /// <summary>
     /// Looks up a mapping between two environments by name and writes the result into the first
@@ -489,34 +489,34 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Builds a runtime exception by handing the message and context to fx, treating p as its base
-    /// exception.
+    /// Builds a runtime exception by handing the message and context to ConstructException,
+    /// treating p as its base exception.
     /// </summary>
-    internal static com.sun.star.uno.RuntimeException* ConstructRuntimeException(com.sun.star.uno.RuntimeException* p, rtl.OUString* Message_, com.sun.star.uno.u* Context_)
+    internal static com.sun.star.uno.RuntimeException* ConstructRuntimeException(com.sun.star.uno.RuntimeException* p, rtl.OUString* Message_, com.sun.star.uno.InterfaceReference* Context_)
     {
 
-        fx((com.sun.star.uno.Exception*)p, Message_, Context_);
+        ConstructException((com.sun.star.uno.Exception*)p, Message_, Context_);
         return p;
     }
 
     /// <summary>
-    /// Copy construction, handled by the fx overload that takes a source exception.
+    /// Copy construction, handled by the ConstructException overload that takes a source exception.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
     internal static com.sun.star.uno.RuntimeException* ConstructRuntimeException(com.sun.star.uno.RuntimeException* p, com.sun.star.uno.RuntimeException* s)
     {
 
-        fx((com.sun.star.uno.Exception*)p, (com.sun.star.uno.Exception*)s);
+        ConstructException((com.sun.star.uno.Exception*)p, (com.sun.star.uno.Exception*)s);
         return p;
     }
 
     /// <summary>
-    /// Destruction is delegated to fy on the base exception.
+    /// Destruction is delegated to DestructException on the base exception.
     /// </summary>
     internal static void DestructRuntimeException(com.sun.star.uno.RuntimeException* p)
     {
 
-        fy((com.sun.star.uno.Exception*)p);
+        DestructException((com.sun.star.uno.Exception*)p);
     }
 
     /// <summary>
@@ -556,7 +556,7 @@ internal unsafe partial class Module1
     /// The argument is not read. The result is whatever gh(0) returns, which is the same call
     /// GetStaticType and GetReferenceType make.
     /// </summary>
-    internal static com.sun.star.uno.Type* getCppuType(com.sun.star.uno.w* p)
+    internal static com.sun.star.uno.Type* getCppuType(com.sun.star.uno.ContextReference* p)
     {
         return gh(0);
     }
@@ -569,7 +569,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// An empty interface reference is simply a null pointer in its only slot.
     /// </summary>
-    internal static com.sun.star.uno.u* ConstructInterfaceReference(com.sun.star.uno.u* p)
+    internal static com.sun.star.uno.InterfaceReference* ConstructInterfaceReference(com.sun.star.uno.InterfaceReference* p)
     {
         *(int*)p = 0;
         return p;
@@ -580,7 +580,7 @@ internal unsafe partial class Module1
     /// field is treated as the reference count.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static com.sun.star.uno.at* ConstructSequence(com.sun.star.uno.at* p, com.sun.star.uno.at* rSeq)
+    internal static com.sun.star.uno.Sequence* ConstructSequence(com.sun.star.uno.Sequence* p, com.sun.star.uno.Sequence* rSeq)
     {
 
         // The count is raised atomically before the pointer is shared, so the block cannot be
@@ -593,7 +593,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// An empty context reference is a null pointer.
     /// </summary>
-    internal static com.sun.star.uno.w* ConstructContextReference(com.sun.star.uno.w* p)
+    internal static com.sun.star.uno.ContextReference* ConstructContextReference(com.sun.star.uno.ContextReference* p)
     {
         *(int*)p = 0;
         return p;
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies another reference by passing its raw pointer to gy.
     /// </summary>
-    internal static com.sun.star.uno.w* ConstructContextReference(com.sun.star.uno.w* p, com.sun.star.uno.w* rRef)
+    internal static com.sun.star.uno.ContextReference* ConstructContextReference(com.sun.star.uno.ContextReference* p, com.sun.star.uno.ContextReference* rRef)
     {
 
         gy(p, *(int*)rRef);
@@ -612,7 +612,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// p is not read. The type comes from gh(0).
     /// </summary>
-    internal static com.sun.star.uno.Type* GetReferenceType(com.sun.star.uno.w* p)
+    internal static com.sun.star.uno.Type* GetReferenceType(com.sun.star.uno.ContextReference* p)
     {
 
         return gh(0);
@@ -631,7 +631,7 @@ internal unsafe partial class Module1
     /// Returns the held pointer without acquiring it. The result stays valid only while the
     /// reference in p keeps it alive.
     /// </summary>
-    internal static com.sun.star.uno.XComponentContext* GetComponentContext(com.sun.star.uno.w* p)
+    internal static com.sun.star.uno.XComponentContext* GetComponentContext(com.sun.star.uno.ContextReference* p)
     {
         return (com.sun.star.uno.XComponentContext*)*(int*)p;
     }
@@ -949,32 +949,32 @@ internal unsafe partial class Module1
 
     internal static void ResetInitializedPerProcess()
     {
-        initializedPerProcess = b.Progress.State.NotStarted;
+        initializedPerProcess = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetInitializedNative()
     {
-        initializedNative = b.Progress.State.NotStarted;
+        initializedNative = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetInitializedPerAppDomain()
     {
-        initializedPerAppDomain = b.Progress.State.NotStarted;
+        initializedPerAppDomain = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetInitializedVtables()
     {
-        initializedVtables = b.Progress.State.NotStarted;
+        initializedVtables = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     /// <summary>
     /// The failure message is stored in the root first, so a failure inside hn can be reported with
     /// it through GetGcRoot.
     /// </summary>
-    internal static void InitializeDefaultAppDomain(b.LanguageSupport* p)
+    internal static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* p)
     {
 
-        SetGcRoot((cf*)p, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetGcRoot((GcRoot*)p, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         hn();
     }
 
@@ -983,10 +983,10 @@ internal unsafe partial class Module1
     /// events.
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static void RegisterDomainUnload(b.LanguageSupport* p)
+    internal static void RegisterDomainUnload(CrtImplementationDetails.LanguageSupport* p)
     {
 
-        SetGcRoot((cf*)p, "The C++ module failed to load during registration for the unload events.\n");
+        SetGcRoot((GcRoot*)p, "The C++ module failed to load during registration for the unload events.\n");
         jr(DomainUnload);
     }
 
@@ -1028,9 +1028,9 @@ internal unsafe partial class Module1
             return;
         }
 
-        // eu counts loaded domains. The domain's own exit callbacks always run, and ie runs only
-        // for the domain that takes the count to zero.
-        bool lastDomain = global::System.Threading.Interlocked.Decrement(ref eu) == 0;
+        // appDomainCount counts loaded domains. The domain's own exit callbacks always run, and ie
+        // runs only for the domain that takes the count to zero.
+        bool lastDomain = global::System.Threading.Interlocked.Decrement(ref appDomainCount) == 0;
         _app_exit_callback();
         if (lastDomain)
         {
@@ -1044,12 +1044,12 @@ internal unsafe partial class Module1
     /// </summary>
     [global::System.Runtime.ConstrainedExecution.ReliabilityContract(global::System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, global::System.Runtime.ConstrainedExecution.Cer.Success)]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static void Cleanup(b.LanguageSupport* p, global::System.Exception innerException)
+    internal static void Cleanup(CrtImplementationDetails.LanguageSupport* p, global::System.Exception innerException)
     {
 
         try
         {
-            bool lastDomain = global::System.Threading.Interlocked.Decrement(ref eu) == 0;
+            bool lastDomain = global::System.Threading.Interlocked.Decrement(ref appDomainCount) == 0;
             AppExitCallback();
             if (lastDomain)
             {
@@ -1070,12 +1070,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Loads the module for a domain. It counts the domain in eu, then runs ib. On any failure, it
-    /// undoes the count and passes the stored message and exception to jo.
+    /// Loads the module for a domain. It counts the domain in appDomainCount, then runs ib. On any
+    /// failure, it undoes the count and passes the stored message and exception to jo.
     /// </summary>
     [global::System.Runtime.ConstrainedExecution.ReliabilityContract(global::System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, global::System.Runtime.ConstrainedExecution.Cer.Success)]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static void Initialize(b.LanguageSupport* p)
+    internal static void Initialize(CrtImplementationDetails.LanguageSupport* p)
     {
 
         bool counted = false;
@@ -1084,7 +1084,7 @@ internal unsafe partial class Module1
         global::System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetGcRoot((cf*)p, "The C++ module failed to load.\n");
+            SetGcRoot((GcRoot*)p, "The C++ module failed to load.\n");
             global::System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -1093,7 +1093,7 @@ internal unsafe partial class Module1
             {
                 // Incrementing inside an empty try's finally ties the increment to setting
                 // counted, so Cleanup decrements only when the increment really happened.
-                global::System.Threading.Interlocked.Increment(ref eu);
+                global::System.Threading.Interlocked.Increment(ref appDomainCount);
                 counted = true;
             }
 
@@ -1108,7 +1108,7 @@ internal unsafe partial class Module1
                 Cleanup(p, innerException);
             }
 
-            jo(GetGcRoot((cf*)p), innerException);
+            jo(GetGcRoot((GcRoot*)p), innerException);
         }
         catch
         {
@@ -1117,7 +1117,7 @@ internal unsafe partial class Module1
                 Cleanup(p, null);
             }
 
-            jo(GetGcRoot((cf*)p), null);
+            jo(GetGcRoot((GcRoot*)p), null);
         }
     }
 
@@ -1125,15 +1125,15 @@ internal unsafe partial class Module1
     /// The language-support object is used as a GC root holder. Construction allocates its handle,
     /// which every SetGcRoot call needs first.
     /// </summary>
-    internal static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* p)
+    internal static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* p)
     {
-        ConstructGcRoot((cf*)p);
+        ConstructGcRoot((GcRoot*)p);
         return p;
     }
 
-    internal static void DestructLanguageSupport(b.LanguageSupport* p)
+    internal static void DestructLanguageSupport(CrtImplementationDetails.LanguageSupport* p)
     {
-        DestructGcRoot((cf*)p);
+        DestructGcRoot((GcRoot*)p);
     }
 
     /// <summary>
@@ -1141,7 +1141,7 @@ internal unsafe partial class Module1
     /// first field of p.
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static cf* ConstructGcRoot(cf* p)
+    internal static GcRoot* ConstructGcRoot(GcRoot* p)
     {
 
         global::System.IntPtr intPtr = (nint)global::System.Runtime.InteropServices.GCHandle.Alloc(null);
@@ -1154,7 +1154,7 @@ internal unsafe partial class Module1
     /// until ConstructGcRoot runs again.
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static void DestructGcRoot(cf* p)
+    internal static void DestructGcRoot(GcRoot* p)
     {
 
         global::System.IntPtr value = new((void*)(*(int*)p));
@@ -1166,7 +1166,7 @@ internal unsafe partial class Module1
     /// Replaces the handle's target with t. The handle must already exist from ConstructGcRoot.
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static cf* SetGcRoot(cf* p, string t)
+    internal static GcRoot* SetGcRoot(GcRoot* p, string t)
     {
 
         global::System.IntPtr value = new((void*)(*(int*)p));
@@ -1178,7 +1178,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns the string last stored by SetGcRoot, or null if none was stored.
     /// </summary>
-    internal static string GetGcRoot(cf* p)
+    internal static string GetGcRoot(GcRoot* p)
     {
 
         global::System.IntPtr value = new((void*)(*(int*)p));
@@ -1203,26 +1203,26 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// lockHandle is cleared before iu receives the new object, so nothing reads the old handle
-    /// during the change.
+    /// lockHandle is cleared before StoreLockObject receives the new object, so nothing reads the
+    /// old handle during the change.
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
     internal static void SetLockObject(object value)
     {
 
         lockHandle = null;
-        iu(value);
+        StoreLockObject(value);
     }
 
     /// <summary>
-    /// The lock counts as set up exactly when iv() returns a non-null object.
+    /// The lock counts as set up exactly when GetLockObject() returns a non-null object.
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
 
-        int result = ((iv() != null) ? 1 : 0);
+        int result = ((GetLockObject() != null) ? 1 : 0);
         return (byte)result != 0;
     }
 
@@ -1238,7 +1238,7 @@ internal unsafe partial class Module1
         {
             object obj = new object();
             lockHandle = null;
-            iu(obj);
+            StoreLockObject(obj);
             lockRefCount = 0;
         }
 
@@ -1246,7 +1246,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Counterpart of AddLockRef. The count reaching 0 triggers iw.
+    /// Counterpart of AddLockRef. The count reaching 0 triggers FreeLockObject.
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
     internal static void ReleaseLockRef()
@@ -1255,7 +1255,7 @@ internal unsafe partial class Module1
         lockRefCount--;
         if (lockRefCount == 0)
         {
-            iw();
+            FreeLockObject();
         }
     }
 
@@ -1266,7 +1266,7 @@ internal unsafe partial class Module1
     [global::System.Diagnostics.DebuggerStepThrough]
     internal static void EnterLock()
     {
-        global::System.Threading.Monitor.Enter(iv());
+        global::System.Threading.Monitor.Enter(GetLockObject());
     }
 
     /// <summary>
@@ -1276,7 +1276,7 @@ internal unsafe partial class Module1
     [global::System.Diagnostics.DebuggerStepThrough]
     internal static void ExitLock()
     {
-        global::System.Threading.Monitor.Exit(iv());
+        global::System.Threading.Monitor.Exit(GetLockObject());
     }
 
     /// <summary>
@@ -1290,7 +1290,7 @@ internal unsafe partial class Module1
         bool result = false;
         if (IsLockInitialized())
         {
-            global::System.Threading.Monitor.Enter(iv());
+            global::System.Threading.Monitor.Enter(GetLockObject());
             result = true;
         }
 
@@ -1309,7 +1309,7 @@ internal unsafe partial class Module1
         bool result = false;
         if (IsLockInitialized())
         {
-            global::System.Threading.Monitor.Exit(iv());
+            global::System.Threading.Monitor.Exit(GetLockObject());
             result = true;
         }
 
@@ -1339,13 +1339,14 @@ internal unsafe partial class Module1
         lockRefCount--;
         if (lockRefCount == 0)
         {
-            iw();
+            FreeLockObject();
         }
     }
 
     /// <summary>
-    /// Sets up the process exit list. It allocates 128 bytes, records the encoded start in fh and
-    /// fi (equal, so the list is empty), and sets the capacity fg to 32 entries.
+    /// Sets up the process exit list. It allocates 128 bytes, records the encoded start in
+    /// __onexitbegin_m and __onexitend_m (equal, so the list is empty), and sets the capacity
+    /// __exit_list_size to 32 entries.
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
     internal static int _initatexit_m()
@@ -1357,9 +1358,9 @@ internal unsafe partial class Module1
         if (InitializeLock() == flag)
         {
             global::System.IntPtr intPtr = global::System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            fh = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-            fi = fh;
-            fg = 32u;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
 
@@ -1386,13 +1387,14 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The module containing b.ThisModule, used by ResolveFunctionPointer to look up method tokens.
+    /// The module containing CrtImplementationDetails.ThisModule, used by ResolveFunctionPointer to
+    /// look up method tokens.
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThrough]
     internal static global::System.ModuleHandle GetModuleHandle()
     {
 
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
