@@ -845,8 +845,7 @@ internal unsafe partial class Module1
     internal static bool IsNativeDllMainCalled()
     {
 
-        int result = ((__native_dllmain_reason != uint.MaxValue) ? 1 : 0);
-        return (byte)result != 0;
+        return __native_dllmain_reason != uint.MaxValue;
     }
 
     /// <summary>
@@ -856,14 +855,14 @@ internal unsafe partial class Module1
     internal static bool IsNativeDllMainAttach()
     {
 
-        return (byte)((__native_dllmain_reason == 1) ? 1 : 0) != 0;
+        return __native_dllmain_reason == 1;
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNativeDllMainDetach()
     {
 
-        return (byte)((__native_dllmain_reason == 0) ? 1 : 0) != 0;
+        return __native_dllmain_reason == 0;
     }
 
     /// <summary>
@@ -873,8 +872,7 @@ internal unsafe partial class Module1
     internal static bool IsNativeVcclritCalled()
     {
 
-        int result = ((__native_vcclrit_reason != uint.MaxValue) ? 1 : 0);
-        return (byte)result != 0;
+        return __native_vcclrit_reason != uint.MaxValue;
     }
 
     /// <summary>
@@ -886,20 +884,19 @@ internal unsafe partial class Module1
     internal static bool IsSafeForManagedCode()
     {
 
-        int dllMainCalled = ((__native_dllmain_reason != uint.MaxValue) ? 1 : 0);
-        if ((byte)dllMainCalled == 0)
+        bool dllMainCalled = __native_dllmain_reason != uint.MaxValue;
+        if (!dllMainCalled)
         {
             return true;
         }
 
-        int vcclritCalled = ((__native_vcclrit_reason != uint.MaxValue) ? 1 : 0);
-        if ((byte)vcclritCalled != 0)
+        bool vcclritCalled = __native_vcclrit_reason != uint.MaxValue;
+        if (vcclritCalled)
         {
             return true;
         }
 
-        int result = ((__native_dllmain_reason != 1 && __native_dllmain_reason != 0) ? 1 : 0);
-        return (byte)result != 0;
+        return __native_dllmain_reason != 1 && __native_dllmain_reason != 0;
     }
 
     /// <summary>
@@ -919,8 +916,7 @@ internal unsafe partial class Module1
     internal static bool NeedsInitialization()
     {
 
-        int result = ((hj() && !er) || (hk() && !et && __native_startup_state == __enative_startup_state.__uninitialized) ? 1 : 0);
-        return (byte)result != 0;
+        return (hj() && !er) || (hk() && !et && __native_startup_state == __enative_startup_state.__uninitialized);
     }
 
     /// <summary>
@@ -1222,8 +1218,7 @@ internal unsafe partial class Module1
     internal static bool IsLockInitialized()
     {
 
-        int result = ((GetLockObject() != null) ? 1 : 0);
-        return (byte)result != 0;
+        return GetLockObject() != null;
     }
 
     /// <summary>
@@ -1353,9 +1348,8 @@ internal unsafe partial class Module1
     {
 
         int result = 0;
-        bool flag = true;
         // Returns 1 only when the lock is available. Otherwise it returns 0 and allocates nothing.
-        if (InitializeLock() == flag)
+        if (InitializeLock())
         {
             global::System.IntPtr intPtr = global::System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
@@ -1375,7 +1369,7 @@ internal unsafe partial class Module1
     internal static int _initatexit_app_domain()
     {
 
-        if (InitializeLock() == true)
+        if (InitializeLock())
         {
             global::System.IntPtr intPtr = global::System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
