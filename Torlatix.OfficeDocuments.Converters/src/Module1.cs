@@ -884,13 +884,13 @@ internal unsafe partial class Module1
     internal static bool IsSafeForManagedCode()
     {
 
-        bool dllMainCalled = __native_dllmain_reason != uint.MaxValue;
+        bool dllMainCalled = IsNativeDllMainCalled();
         if (!dllMainCalled)
         {
             return true;
         }
 
-        bool vcclritCalled = __native_vcclrit_reason != uint.MaxValue;
+        bool vcclritCalled = IsNativeVcclritCalled();
         if (vcclritCalled)
         {
             return true;
